@@ -37,14 +37,14 @@ public class MotionTests
     {
         GameObject go = new GameObject("Walker");
         go.transform.localPosition = new Vector3(5.0f, 0.0f, 0.0f);
-        Time.time = 1.0f;
+        Time.time = 1.1f;
         go.AddComponent(typeof(UIWalker));
 
-        Time.time = 1.25f;
+        Time.time = 1.35f;
         go.SendMessage("Update");
         Assert.Equal(5.25f, go.transform.localPosition.x, 4);
 
-        Time.time = 1.5f;
+        Time.time = 1.6f;
         go.SendMessage("Update");
         Assert.Equal(new Vector3(5.0f, 0.0f, 0.0f), go.transform.localPosition);
     }
