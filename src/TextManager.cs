@@ -74,7 +74,7 @@ public class TextManager : MonoBehaviour {
         var stringReader = new StringReader(file.text);
 		string tmpKey = null;
 		string tmpValue = null;
-		var keySeparator = new string[] { "\r\n" };
+		var keySeparator = new string[] { "\r\n", "\n" };
 
 		// read file
 		// e.g.
@@ -87,7 +87,7 @@ public class TextManager : MonoBehaviour {
 		//"NIGHT"
 		//msgstr ""
 		//"Français"
-		string fileContents = stringReader.ReadToEnd();
+		string fileContents = stringReader.ReadToEnd() + "\n";	// a closing blank line stores the last entry
 		stringReader.Close();
 		string[] lines = fileContents.Split(keySeparator, System.StringSplitOptions.None);
 		foreach (string line in lines)
@@ -127,7 +127,7 @@ public class TextManager : MonoBehaviour {
 					m_wordCounter += tmpWords.Length;
                 }
 
-                    textTable.Add(tmpKey, tmpValue);
+                    textTable[tmpKey] = tmpValue;
 
                 if (Debug.isDebugBuild)
                 {

@@ -8,6 +8,6 @@ public class UISpinner : MonoBehaviour
 	void Update()
     {
         // Just spin - altering only localRotation works in both screen space and world space, gets all the transform right.
-        transform.localRotation = Quaternion.Euler (transform.localRotation.x, transform.localRotation.y, Time.time * degreesPerSecond);	
+        transform.localRotation = Quaternion.Euler (transform.localRotation.eulerAngles.x, transform.localRotation.eulerAngles.y, Time.time * degreesPerSecond);	
 	}
 }

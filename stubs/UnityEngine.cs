@@ -54,6 +54,19 @@ namespace UnityEngine
             q.w = (float)(cy * cx * cz + sy * sx * sz);
             return q;
         }
+
+        // The Euler angles in degrees that Euler turns into this rotation.
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                double d = 180.0 / Math.PI;
+                double ex = Math.Asin(Math.Clamp(2.0 * (w * x - y * z), -1.0, 1.0));
+                double ey = Math.Atan2(2.0 * (x * z + w * y), 1.0 - 2.0 * (x * x + y * y));
+                double ez = Math.Atan2(2.0 * (x * y + w * z), 1.0 - 2.0 * (x * x + z * z));
+                return new Vector3((float)(ex * d), (float)(ey * d), (float)(ez * d));
+            }
+        }
     }
 
     public static class Mathf

@@ -37,4 +37,16 @@ public class TextManagerTests
         // each translated character once, and no newline
         Assert.Equal("DEUXLIGNS".OrderBy(c => c), TextManager.GetAllCharactersForLanguage().OrderBy(c => c));
     }
+
+    [Fact]
+    public void PlainLineFeedsAndALastLineWithoutNewlineKeepEveryEntry()
+    {
+        string folder = Path.Combine(AppContext.BaseDirectory, "Resources", "Languages");
+        File.WriteAllText(Path.Combine(folder, "lf.po.txt"),
+            "msgid \"DAY\"\nmsgstr \"JOUR\"\n\nmsgid \"NIGHT\"\nmsgstr \"NUIT\"");
+
+        Assert.True(TextManager.LoadLanguage("lf"));
+        Assert.Equal("JOUR", TextManager.GetText("DAY"));
+        Assert.Equal("NUIT", TextManager.GetText("NIGHT"));
+    }
 }
